@@ -1,11 +1,14 @@
 // スタブ: Mono の WebBrowser コントロールが使うブラウザエンジン（MONO_BROWSER_ENGINE=webkit で読まれる mono-webkit）の代わり。
 // Debian にはエンジンが無いため、ページを .NET の WebClient で取得して（http_proxy が効く）
-// LoadStarted・LoadCommited・LoadFinished を起こし、Document で返すだけ。描画はしない。
+// LoadStarted・LoadCommited・LoadFinished を起こし、Document で返す。描画はしない。
+// 文書はフォーム要素（form・select・option・textarea・input）だけを読み、送信ボタンの click でフォームを POST する。
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using Mono.WebBrowser;
 using Mono.WebBrowser.DOM;
 
@@ -41,7 +44,8 @@ namespace Mono.WebKit {
             {
                 // 取得できないときは空のページ（エラーページ相当）
             }
-            m_elmDocument = new Element(this, url, html);
+            m_elmDocument = new Element(this, url, "#document");
+            m_elmDocument.mfnc_Parse(html);
             LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
         }
 
@@ -104,13 +108,76 @@ namespace Mono.WebKit {
         private string m_strUrl;
         private string m_strTag;
         private Elements m_lstChildren = new Elements();
+        private Dictionary<string, string> m_dicAttributes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private Element m_elmForm;
 
-        internal Element(WebBrowser owner, string url, string html)
+        internal Element(WebBrowser owner, string url, string tag)
         {
             m_wbrOwner = owner;
             m_strUrl = url;
-            m_strTag = "#document";
+            m_strTag = tag;
+        }
+
+        // ページのフォーム要素を読む（select の子は option）
+        internal void mfnc_Parse(string html)
+        {
+            Element elmForm = null;
+            Element elmSelect = null;
             OuterHTML = html;
+            foreach (Match mtcTag in Regex.Matches(html, @"<(form|select|option|textarea|input)\b([^>]*)>(?:([^<]*)</textarea>)?", RegexOptions.IgnoreCase))
+            {
+                Element elmElement = new Element(m_wbrOwner, m_strUrl, mtcTag.Groups[1].Value.ToLowerInvariant());
+                foreach (Match mtcAttribute in Regex.Matches(mtcTag.Groups[2].Value, @"([\w-]+)(?:\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s""'>]+)))?"))
+                {
+                    elmElement.SetAttribute(mtcAttribute.Groups[1].Value, WebUtility.HtmlDecode(mtcAttribute.Groups[2].Value + mtcAttribute.Groups[3].Value + mtcAttribute.Groups[4].Value));
+                }
+                elmElement.InnerText = WebUtility.HtmlDecode(mtcTag.Groups[3].Value);
+                elmElement.m_elmForm = elmForm;
+                if (elmElement.m_strTag == "form")
+                {
+                    elmForm = elmElement;
+                }
+                else if (elmElement.m_strTag == "select")
+                {
+                    elmSelect = elmElement;
+                    elmSelect.SetAttribute("selectedIndex", "0");
+                }
+                else if (elmElement.m_strTag == "option" && elmSelect != null)
+                {
+                    if (elmElement.HasAttribute("selected"))
+                    {
+                        elmSelect.SetAttribute("selectedIndex", elmSelect.m_lstChildren.Count.ToString());
+                    }
+                    elmSelect.m_lstChildren.Add(elmElement);
+                }
+                m_lstChildren.Add(elmElement);
+            }
+        }
+
+        // フォームの名前付きの値を送る（送信ボタンは押されたものだけ）
+        private void mfnc_Submit(Element elmSubmit)
+        {
+            StringBuilder sbdData = new StringBuilder();
+            foreach (Element elmField in ((Element)m_wbrOwner.Document).m_lstChildren)
+            {
+                string strName = elmField.GetAttribute("name");
+                if (elmField.m_elmForm != this || strName == null || elmField.m_strTag == "option"
+                    || (elmField != elmSubmit && string.Equals(elmField.GetAttribute("type"), "submit", StringComparison.OrdinalIgnoreCase)))
+                {
+                    continue;
+                }
+                string strValue = elmField.GetAttribute("value");
+                if (elmField.m_strTag == "textarea")
+                {
+                    strValue = elmField.InnerText;
+                }
+                else if (elmField.m_strTag == "select")
+                {
+                    strValue = ((Element)elmField.m_lstChildren[int.Parse(elmField.GetAttribute("selectedIndex"))]).GetAttribute("value");
+                }
+                sbdData.Append(sbdData.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(strName)).Append('=').Append(WebUtility.UrlEncode(strValue ?? ""));
+            }
+            m_wbrOwner.mfnc_Navigate(new Uri(new Uri(m_strUrl), GetAttribute("action") ?? "").ToString(), Encoding.UTF8.GetBytes(sbdData.ToString()));
         }
 
         public string Url => m_strUrl;
@@ -140,10 +207,26 @@ namespace Mono.WebKit {
             return lstElements;
         }
 
-        public string GetAttribute(string name) => null;
-        public bool HasAttribute(string name) => false;
-        public void SetAttribute(string name, string value) { }
-        public string InvokeScript(string script) => null;
+        public string GetAttribute(string name)
+        {
+            string strValue;
+            m_dicAttributes.TryGetValue(name, out strValue);
+            return strValue;
+        }
+
+        public bool HasAttribute(string name) => m_dicAttributes.ContainsKey(name);
+        public void SetAttribute(string name, string value) { m_dicAttributes[name] = value; }
+
+        // HtmlElement.InvokeMember("click") は要素自身に eval ('click()'); として届く。送信ボタンならフォームを送る
+        public string InvokeScript(string script)
+        {
+            if (script.Contains("click()") && m_strTag == "input" && m_elmForm != null
+                && string.Equals(GetAttribute("type"), "submit", StringComparison.OrdinalIgnoreCase))
+            {
+                m_elmForm.mfnc_Submit(this);
+            }
+            return null;
+        }
 
         // 以下は何もしない
         public INode AppendChild(INode child) => null;
