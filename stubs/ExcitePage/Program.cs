@@ -94,7 +94,8 @@ namespace ExcitePage {
             while (intIndex < strText.Length)
             {
                 int intLength = Math.Min(m_intMaxLength, strText.Length - intIndex);
-                while (intLength > 0 && !m_dicToEnglish.ContainsKey(strText.Substring(intIndex, intLength)))
+                string strWord = null;
+                while (intLength > 0 && !m_dicToEnglish.TryGetValue(strText.Substring(intIndex, intLength), out strWord))
                 {
                     intLength--;
                 }
@@ -104,7 +105,7 @@ namespace ExcitePage {
                     continue;
                 }
                 lstWords.Add(strUnknown.Trim());
-                lstWords.Add(m_dicToEnglish[strText.Substring(intIndex, intLength)]);
+                lstWords.Add(strWord);
                 strUnknown = "";
                 intIndex += intLength;
             }

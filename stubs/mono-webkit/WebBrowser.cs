@@ -154,6 +154,9 @@ namespace Mono.WebKit {
             }
         }
 
+        // 送信ボタンか
+        private bool mfnc_blnIsSubmit() => string.Equals(GetAttribute("type"), "submit", StringComparison.OrdinalIgnoreCase);
+
         // フォームの名前付きの値を送る（送信ボタンは押されたものだけ）
         private void mfnc_Submit(Element elmSubmit)
         {
@@ -162,7 +165,7 @@ namespace Mono.WebKit {
             {
                 string strName = elmField.GetAttribute("name");
                 if (elmField.m_elmForm != this || strName == null || elmField.m_strTag == "option"
-                    || (elmField != elmSubmit && string.Equals(elmField.GetAttribute("type"), "submit", StringComparison.OrdinalIgnoreCase)))
+                    || (elmField != elmSubmit && elmField.mfnc_blnIsSubmit()))
                 {
                     continue;
                 }
@@ -220,8 +223,7 @@ namespace Mono.WebKit {
         // HtmlElement.InvokeMember("click") は要素自身に eval ('click()'); として届く。送信ボタンならフォームを送る
         public string InvokeScript(string script)
         {
-            if (script.Contains("click()") && m_strTag == "input" && m_elmForm != null
-                && string.Equals(GetAttribute("type"), "submit", StringComparison.OrdinalIgnoreCase))
+            if (script.Contains("click()") && m_strTag == "input" && m_elmForm != null && mfnc_blnIsSubmit())
             {
                 m_elmForm.mfnc_Submit(this);
             }
