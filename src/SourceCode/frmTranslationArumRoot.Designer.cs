@@ -12,7 +12,7 @@ namespace ZenvaVex {
     [DesignerGenerated()]
     public partial class frmTranslationArumRoot : Form
     {
-        // 直前に Form この　Disposeオーバーライドは、コンポーネント一覧を消去するために実行する。コードは変更しちゃ駄目。
+        // Form は Dispose をオーバーライドして、コンポーネント一覧を消去する。コードは変更しちゃ駄目。
         [DebuggerNonUserCode()]
         protected override void Dispose(bool disposing)
         {
