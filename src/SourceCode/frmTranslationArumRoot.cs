@@ -154,7 +154,7 @@ namespace ZenvaVex {
         }
         #endregion
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmTranslationArumRoot_Load(object sender, EventArgs e)
         {
             Timer1.Enabled = false;
 
@@ -164,7 +164,7 @@ namespace ZenvaVex {
 
         public frmTranslationArumRoot()
         {
-            Load += Form1_Load;
+            Load += frmTranslationArumRoot_Load;
             m_intWait = 0;
             InitializeComponent();
         }
