@@ -82,7 +82,7 @@ namespace ZenvaVex {
 
                 functionReturnValue = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -123,7 +123,7 @@ namespace ZenvaVex {
 
                 functionReturnValue = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
